@@ -1,0 +1,110 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using Xunit;
+
+namespace tests;
+
+// Its own user and two students in MariaDB, removed with their payments afterwards.
+public sealed class SiteFixture : IDisposable
+{
+    public const string ConnectionString = "Server=localhost;Database=dorronia;User ID=dorronia;Password=dorronia";
+    static readonly string Tag = Guid.NewGuid().ToString("N")[..8];
+    public readonly string User = "test_" + Tag, StudentA = "Test Student A " + Tag, StudentB = "Test, Student B " + Tag;
+    public readonly long IdA, IdB;
+
+    public SiteFixture()
+    {
+        Query("INSERT INTO users (user_name, password) VALUES (@user, 'secret')");
+        IdA = Convert.ToInt64(Query("INSERT INTO student_details (student_name) VALUES (@a); SELECT LAST_INSERT_ID()"));
+        IdB = Convert.ToInt64(Query("INSERT INTO student_details (student_name) VALUES (@b); SELECT LAST_INSERT_ID()"));
+    }
+
+    public object? Query(string sql)
+    {
+        using var con = new MySqlConnection(ConnectionString);
+        con.Open();
+        using var cmd = new MySqlCommand(sql, con);
+        cmd.Parameters.AddWithValue("@user", User);
+        cmd.Parameters.AddWithValue("@a", StudentA);
+        cmd.Parameters.AddWithValue("@b", StudentB);
+        cmd.Parameters.AddWithValue("@idA", IdA);
+        cmd.Parameters.AddWithValue("@idB", IdB);
+        return cmd.ExecuteScalar();
+    }
+
+
+    public void Dispose()
+    {
+        Query("DELETE FROM student_monthly_fees WHERE student_id IN (@idA, @idB)");
+        Query("DELETE FROM student_details WHERE student_id IN (@idA, @idB)");
+        Query("DELETE FROM users WHERE user_name = @user");
+    }
+}
+
+// A browser on the running site: keeps cookies and posts a page's form back with its hidden fields.
+sealed class Browser
+{
+    readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
+    public string Html = "";
+    public Uri? Url;
+    public HttpResponseMessage? Response;
+
+    public Task Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, path));
+
+    public Task Post(params (string Name, string Value)[] fields)
+    {
+        var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\1\" value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        foreach (var (name, value) in fields)
+            form[name] = value;
+        return Send(new HttpRequestMessage(HttpMethod.Post, Url) { Content = new FormUrlEncodedContent(form) });
+    }
+
+    async Task Send(HttpRequestMessage request)
+    {
+        Response = await client.SendAsync(request);
+        Html = await Response.Content.ReadAsStringAsync();
+        Url = Response.RequestMessage!.RequestUri;
+    }
+}
+
+public class SiteTests(SiteFixture site) : IClassFixture<SiteFixture>
+{
+    async Task<Browser> SignIn(string password = "secret")
+    {
+        var browser = new Browser();
+        await browser.Get("login.aspx");
+        await browser.Post(("txtUserName", site.User), ("txtPassword", password), ("btnLogin", "Login"));
+        return browser;
+    }
+
+    [Fact]
+    public async Task WrongOrEmptyPasswordShowsMessageOnLoginPage()
+    {
+        foreach (var password in new[] { "wrong", "" })
+        {
+            var browser = await SignIn(password);
+            Assert.EndsWith("/login.aspx", browser.Url!.AbsolutePath);
+            Assert.Contains("Invalid user name or password.", browser.Html);
+        }
+    }
+
+    [Fact]
+    public async Task SignInShowsUserAndStudents()
+    {
+        var browser = await SignIn();
+        Assert.EndsWith("/student_monthly_fees.aspx", browser.Url!.AbsolutePath);
+        Assert.Contains($"<span id=\"lblUser\" style=\"color:White;\">{site.User}</span>", browser.Html);
+        Assert.Matches($"<option [^>]*value=\"{site.IdA}\">{site.StudentA}</option>", browser.Html);
+        Assert.Matches($"<option [^>]*value=\"{site.IdB}\">{site.StudentB}</option>", browser.Html);
+    }
+
+    [Fact]
+    public async Task FeesPageWithoutSignInLeadsToLogin()
+    {
+        var browser = new Browser();
+        await browser.Get("student_monthly_fees.aspx");
+        Assert.EndsWith("/login.aspx", browser.Url!.AbsolutePath);
+    }
+}
