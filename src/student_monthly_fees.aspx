@@ -28,6 +28,18 @@
       <!-- Tweaks for older IEs-->
       <link rel="stylesheet" href="https://netdna.bootstrapcdn.com/font-awesome/4.0.3/css/font-awesome.css">
       <link rel="stylesheet" href="https://cdnjs.cloudflare.com/ajax/libs/fancybox/2.1.5/jquery.fancybox.min.css" media="screen">
+      <script type="text/javascript">
+          function busyFunc() {
+              document.body.style.cursor = 'wait';
+              return true;
+          }
+          function Confirm() {
+              var answer = confirm('Do you want to save the monthly fees?');
+              if (!answer)
+                  document.body.style.cursor = 'default';
+              return answer;
+          }
+      </script>
       
 </head>
 <body class="main-layout inner_header service_page">

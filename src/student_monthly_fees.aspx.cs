@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
+using System.Web.UI;
 using MySqlConnector;
 
 namespace dorronia
@@ -34,6 +36,46 @@ namespace dorronia
 
         protected void btnSave_Click(object sender, EventArgs e)
         {
+            if (!IsValid)
+                return;
+            DateTime paiddt;
+            if (!DateTime.TryParseExact(txtmonthlyfeespaiddt.Text.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out paiddt))
+            {
+                Alert("Please enter the date of monthly fees paid as dd/mm/yyyy.");
+                return;
+            }
+            if (txtmonthlypaidamt.Text.Trim() == "")
+            {
+                Alert("Please enter the monthly fees paid.");
+                return;
+            }
+            if (ddlStdNm.SelectedValue == "")
+            {
+                Alert("Please choose a student.");
+                return;
+            }
+            string special = txtspecialcontripaidamt.Text.Trim();
+            using (MySqlConnection con = new MySqlConnection(constr))
+            {
+                MySqlCommand cmd = new MySqlCommand("INSERT INTO student_monthly_fees (student_id, fees_paid_date, fees_month, fees_year, monthly_fees, special_contribution) VALUES (@student_id, @fees_paid_date, @fees_month, @fees_year, @monthly_fees, @special_contribution)", con);
+                cmd.Parameters.AddWithValue("@student_id", ddlStdNm.SelectedValue);
+                cmd.Parameters.AddWithValue("@fees_paid_date", paiddt);
+                cmd.Parameters.AddWithValue("@fees_month", ddlmonthamtpaid.SelectedValue);
+                cmd.Parameters.AddWithValue("@fees_year", ddlyearamtpaid.SelectedValue);
+                cmd.Parameters.AddWithValue("@monthly_fees", decimal.Parse(txtmonthlypaidamt.Text.Trim()));
+                cmd.Parameters.AddWithValue("@special_contribution", special == "" ? 0 : decimal.Parse(special));
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+            Alert("Monthly fees saved.");
+            txtmonthlyfeespaiddt.Text = "";
+            txtmonthlypaidamt.Text = "";
+            txtspecialcontripaidamt.Text = "";
+        }
+
+        void Alert(string message)
+        {
+            ScriptManager.RegisterStartupScript(this, GetType(), "alert", "alert('" + message + "');", true);
         }
 
         protected void linkDownload_Click(object sender, EventArgs e)

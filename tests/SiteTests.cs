@@ -33,6 +33,7 @@ public sealed class SiteFixture : IDisposable
         return cmd.ExecuteScalar();
     }
 
+    public long Payments() => Convert.ToInt64(Query("SELECT COUNT(*) FROM student_monthly_fees WHERE student_id IN (@idA, @idB)"));
 
     public void Dispose()
     {
@@ -79,6 +80,10 @@ public class SiteTests(SiteFixture site) : IClassFixture<SiteFixture>
         return browser;
     }
 
+    static Task Save(Browser browser, long student, string date, string month, string year, string fees, string special) =>
+        browser.Post(("ddlStdNm", student.ToString()), ("txtmonthlyfeespaiddt", date), ("ddlmonthamtpaid", month),
+            ("ddlyearamtpaid", year), ("txtmonthlypaidamt", fees), ("txtspecialcontripaidamt", special), ("btnSave", "Save"));
+
     [Fact]
     public async Task WrongOrEmptyPasswordShowsMessageOnLoginPage()
     {
@@ -106,5 +111,30 @@ public class SiteTests(SiteFixture site) : IClassFixture<SiteFixture>
         var browser = new Browser();
         await browser.Get("student_monthly_fees.aspx");
         Assert.EndsWith("/login.aspx", browser.Url!.AbsolutePath);
+    }
+
+    [Fact]
+    public async Task SaveStoresThePaymentEntered()
+    {
+        var browser = await SignIn();
+        await Save(browser, site.IdA, "05/03/2025", "March", "2025", "500", "25.50");
+        Assert.Contains("alert('Monthly fees saved.');", browser.Html);
+        Assert.Equal("2025-03-05,March,2025,500.00,25.50", site.Query(
+            "SELECT CONCAT_WS(',', fees_paid_date, fees_month, fees_year, monthly_fees, special_contribution) FROM student_monthly_fees WHERE student_id = @idA AND fees_paid_date = '2025-03-05'"));
+    }
+
+    [Theory]
+    [InlineData("2025-03-05", "500", "Please enter the date of monthly fees paid as dd/mm/yyyy.")]
+    [InlineData("", "500", "Please enter the date of monthly fees paid as dd/mm/yyyy.")]
+    [InlineData("05/03/2025", "", "Please enter the monthly fees paid.")]
+    [InlineData("05/03/2025", "five hundred", "*Not a valid number.")]
+    public async Task MistakeSavesNothingAndSaysWhy(string date, string fees, string message)
+    {
+        var browser = await SignIn();
+        var before = site.Payments();
+        await Save(browser, site.IdA, date, "March", "2025", fees, "");
+        Assert.Contains(message, browser.Html);
+        Assert.DoesNotContain("Monthly fees saved.", browser.Html);
+        Assert.Equal(before, site.Payments());
     }
 }
