@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
+using System.Text;
 using System.Web.UI;
 using MySqlConnector;
 
@@ -80,6 +81,20 @@ namespace dorronia
 
         protected void linkDownload_Click(object sender, EventArgs e)
         {
+            StringBuilder csv = new StringBuilder("Student Name,Date Paid,Month,Year,Monthly Fees,Special Contribution\r\n");
+            using (MySqlConnection con = new MySqlConnection(constr))
+            {
+                MySqlDataAdapter da = new MySqlDataAdapter("SELECT s.student_name, f.fees_paid_date, f.fees_month, f.fees_year, f.monthly_fees, f.special_contribution FROM student_monthly_fees f JOIN student_details s ON s.student_id = f.student_id ORDER BY f.fees_paid_date, f.id", con);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                foreach (DataRow r in dt.Rows)
+                    csv.AppendFormat(CultureInfo.InvariantCulture, "\"{0}\",{1:dd/MM/yyyy},{2},{3},{4},{5}\r\n", r["student_name"].ToString().Replace("\"", "\"\""), r["fees_paid_date"], r["fees_month"], r["fees_year"], r["monthly_fees"], r["special_contribution"]);
+            }
+            Response.Clear();
+            Response.ContentType = "text/csv";
+            Response.AddHeader("Content-Disposition", "attachment; filename=student_monthly_fees.csv");
+            Response.Write(csv.ToString());
+            Response.End();
         }
 
         protected void linkLogout_Click(object sender, EventArgs e)
