@@ -99,6 +99,8 @@ namespace dorronia
 
         protected void linkLogout_Click(object sender, EventArgs e)
         {
+            Session.Abandon();
+            Response.Redirect("login.aspx");
         }
     }
 }

@@ -151,4 +151,14 @@ public class SiteTests(SiteFixture site) : IClassFixture<SiteFixture>
         var a = browser.Html.IndexOf($"\r\n\"{site.StudentA}\",20/06/2024,July,2024,300.00,10.00\r\n");
         Assert.InRange(b, 0, a - 1);
     }
+
+    [Fact]
+    public async Task LogoutEndsTheSession()
+    {
+        var browser = await SignIn();
+        await browser.Post(("__EVENTTARGET", "linkLogout"), ("__EVENTARGUMENT", ""));
+        Assert.EndsWith("/login.aspx", browser.Url!.AbsolutePath);
+        await browser.Get("student_monthly_fees.aspx");
+        Assert.EndsWith("/login.aspx", browser.Url!.AbsolutePath);
+    }
 }
