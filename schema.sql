@@ -1,6 +1,6 @@
 CREATE TABLE IF NOT EXISTS users (
   user_name VARCHAR(100) NOT NULL PRIMARY KEY,
-  password VARCHAR(100) NOT NULL
+  password_hash VARCHAR(100) NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS student_details (

@@ -1,4 +1,5 @@
 using System.Net;
+using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 using Xunit;
@@ -15,7 +16,9 @@ public sealed class SiteFixture : IDisposable
 
     public SiteFixture()
     {
-        Query("INSERT INTO users (user_name, password) VALUES (@user, 'secret')");
+        var salt = RandomNumberGenerator.GetBytes(16);
+        var hash = Rfc2898DeriveBytes.Pbkdf2("secret", salt, 100000, HashAlgorithmName.SHA256, 32);
+        Query($"INSERT INTO users (user_name, password_hash) VALUES (@user, '{Convert.ToBase64String(salt)}:{Convert.ToBase64String(hash)}')");
         IdA = Convert.ToInt64(Query("INSERT INTO student_details (student_name) VALUES (@a); SELECT LAST_INSERT_ID()"));
         IdB = Convert.ToInt64(Query("INSERT INTO student_details (student_name) VALUES (@b); SELECT LAST_INSERT_ID()"));
     }
