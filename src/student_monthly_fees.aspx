@@ -122,7 +122,7 @@
                                 </td>
                                 <td bgcolor="#003366" align="right">
                                     <asp:LinkButton 
-                                            ID="Linkdownload" runat="server" onclick="linkDownload_Click" 
+                                            ID="linkDownload" runat="server" onclick="linkDownload_Click" 
                                             style="color:white; font-weight:bolder">Download</asp:LinkButton>
                                    <asp:LinkButton 
                                             ID="linkLogout" runat="server" 

@@ -147,7 +147,7 @@ public class SiteTests(SiteFixture site) : IClassFixture<SiteFixture>
         var browser = await SignIn();
         await Save(browser, site.IdA, "20/06/2024", "July", "2024", "300", "10");
         await Save(browser, site.IdB, "10/06/2024", "June", "2024", "300", "");
-        await browser.Post(("__EVENTTARGET", "Linkdownload"), ("__EVENTARGUMENT", ""));
+        await browser.Post(("__EVENTTARGET", "linkDownload"), ("__EVENTARGUMENT", ""));
         Assert.Equal("text/csv", browser.Response!.Content.Headers.ContentType!.MediaType);
         Assert.StartsWith("Student Name,Date Paid,Month,Year,Monthly Fees,Special Contribution\r\n", browser.Html);
         var b = browser.Html.IndexOf($"\r\n\"{site.StudentB}\",10/06/2024,June,2024,300.00,0.00\r\n");
